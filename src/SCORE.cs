@@ -10,6 +10,6 @@ public class SCORE : MonoBehaviour
   void Update()
   {
    // Offset 74 shifts the start position to zero; z -74 shows "0".
-   scoretext.text = ((player.position.z + 74)).ToString("0");
+   scoretext.text = (player.position.z + 74).ToString("0");
   }     
 }  
